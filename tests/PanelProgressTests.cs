@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,6 +58,26 @@ namespace CommonControlsLibrary.Tests
 			Assert.InRange(PaintedEnd(panel), 99, 100);
 			panel.Value = 0;
 			Assert.Equal(0, PaintedEnd(panel));
+		}
+
+		[Fact]
+		public void PaintsAtTheDefaultSize()
+		{
+			int blocksEnd = -1;
+			int marqueeStart = -1;
+			Thread thread = new Thread(delegate()
+			{
+				PanelProgress panel = new PanelProgress();
+				panel.Value = 50;
+				blocksEnd = PaintedEnd(panel);
+				panel.Style = ProgressBarStyle.Marquee;
+				marqueeStart = FirstPixel(Paint(panel), Color.GreenYellow);
+			});
+			thread.IsBackground = true;
+			thread.Start();
+			Assert.True(thread.Join(10000), "painting at the default size hangs");
+			Assert.InRange(blocksEnd, 99, 100);
+			Assert.Equal(50, marqueeStart);
 		}
 
 		[Fact]

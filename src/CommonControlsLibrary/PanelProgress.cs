@@ -42,6 +42,8 @@ namespace CommonControlsLibrary
 			blinkTimer.Interval = 100;
 			blinkTimer.Tick+=new EventHandler(blinkTimer_Tick);
 			SetTimer();
+			// Sets the tick width and block positions for a panel that keeps its default size.
+			OnResize( EventArgs.Empty );
 		}
 
 		public ProgressBarStyle Style
