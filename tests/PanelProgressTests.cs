@@ -61,6 +61,19 @@ namespace CommonControlsLibrary.Tests
 		}
 
 		[Fact]
+		public void ContinuousMapsValueFromMinimum()
+		{
+			PanelProgress panel = new PanelProgress();
+			panel.Size = new Size(200, 20);
+			panel.Style = ProgressBarStyle.Continuous;
+			panel.Minimum = 50;
+			panel.Value = 75;
+			Assert.Equal(100, PaintedEnd(panel));
+			panel.Value = 50;
+			Assert.Equal(0, PaintedEnd(panel));
+		}
+
+		[Fact]
 		public void PaintsAtTheDefaultSize()
 		{
 			int blocksEnd = -1;

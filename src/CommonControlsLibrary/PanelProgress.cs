@@ -113,9 +113,9 @@ namespace CommonControlsLibrary
 					}
 					break;
 				case ProgressBarStyle.Continuous:
-					// Integer maths that uses only Maximum: Width 200, Value 30, Maximum 100 gives
-					// 60.
-					Rectangle rectBar = new Rectangle(0, 0,(int)Width*progressValue/maximum, Height);
+					// Integer maths mapping Value from Minimum..Maximum as Blocks does: Width 200,
+					// Value 75, Minimum 50, Maximum 100 gives 100.
+					Rectangle rectBar = new Rectangle(0, 0,(int)Width*(progressValue-minimum)/(maximum-minimum), Height);
 					// LinearGradientBrush throws on a zero-width rectangle, so an empty bar is not
 					// drawn.
 					if((( rectBar.Width >0)))
