@@ -74,7 +74,7 @@ namespace CommonControlsLibrary.Tests
 		}
 
 		[Fact]
-		public void PaintsAtTheDefaultSize()
+		public void PaintsAtTheDefaultSizeAndAtHeightOne()
 		{
 			int blocksEnd = -1;
 			int marqueeStart = -1;
@@ -85,10 +85,15 @@ namespace CommonControlsLibrary.Tests
 				blocksEnd = PaintedEnd(panel);
 				panel.Style = ProgressBarStyle.Marquee;
 				marqueeStart = FirstPixel(Paint(panel), Color.GreenYellow);
+				// Height 1 halves to a tick width under 1.
+				PanelProgress flat = new PanelProgress();
+				flat.Size = new Size(200, 1);
+				flat.Value = 50;
+				Paint(flat);
 			});
 			thread.IsBackground = true;
 			thread.Start();
-			Assert.True(thread.Join(10000), "painting at the default size hangs");
+			Assert.True(thread.Join(10000), "painting hangs");
 			Assert.InRange(blocksEnd, 99, 100);
 			Assert.Equal(50, marqueeStart);
 		}

@@ -154,8 +154,8 @@ namespace CommonControlsLibrary
 			if(Handle != IntPtr.Zero)
 			{
 				// Integer division: Height 21 gives ticks 10 wide. The blocks restart side by side
-				// at 10, 20, 30, 40.
-				tickBarWidth = Height/2;
+				// at 10, 20, 30, 40. A Height under 2 still gives ticks 1 wide, so Blocks advances.
+				tickBarWidth = Math.Max( Height/2, 1 );
 				float temp=0.0f;
 				for( int i=0; i<x.Length; i++ )
 				{
