@@ -124,6 +124,7 @@ namespace CommonControlsLibrary
                 
 						// FilleRect close the progress bar.
 						e.Graphics.FillRectangle(brushBar, rectBar); 
+						brushBar.Dispose();
 					}
 					break;
 				case ProgressBarStyle.Marquee:
@@ -169,6 +170,7 @@ namespace CommonControlsLibrary
 
 		protected override void OnBackColorChanged(EventArgs e)
 		{
+			backgroundBrush.Dispose();
 			backgroundBrush = new SolidBrush( BackColor );
 			base.OnBackColorChanged (e);
 		}
@@ -185,6 +187,7 @@ namespace CommonControlsLibrary
 				{
 					components.Dispose();
 				}
+				blinkTimer.Dispose();
 			}
 			base.Dispose( disposing );
 		}

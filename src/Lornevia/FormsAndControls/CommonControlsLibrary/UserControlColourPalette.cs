@@ -66,7 +66,10 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 			int width = (int)(w+1);
 			foreach( Color c in colors )
 			{
-				g.FillRectangle( new SolidBrush(c), (int)x, 0, width, ClientRectangle.Height );
+				using( SolidBrush brush = new SolidBrush(c) )
+				{
+					g.FillRectangle( brush, (int)x, 0, width, ClientRectangle.Height );
+				}
 				x += w;
 			}
 			base.OnPaint(e);
