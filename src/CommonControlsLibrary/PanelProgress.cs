@@ -104,21 +104,21 @@ namespace CommonControlsLibrary
 					// Value maps linearly from Minimum..Maximum onto the width: Min 0, Max 100,
 					// Value 50, Width 200 gives 100. Blocks are then drawn one tick width apart up
 					// to that point.
-					float barEnd = this.Width * ((float)(progressValue-minimum)/(float)(maximum-minimum));
+					float barEnd = this.Width * ((float)(progressValue-minimum)/(maximum-minimum));
 					float position = 1.0f;
 					while( position < barEnd )
 					{
-						e.Graphics.FillRectangle( Brushes.DarkBlue, position,1.0f,(float)tickBarWidth-2,(float)Height-4 );
+						e.Graphics.FillRectangle( Brushes.DarkBlue, position,1.0f,tickBarWidth-2,Height-4 );
 						position+=tickBarWidth;
 					}
 					break;
 				case ProgressBarStyle.Continuous:
 					// Integer maths mapping Value from Minimum..Maximum as Blocks does: Width 200,
 					// Value 75, Minimum 50, Maximum 100 gives 100.
-					Rectangle rectBar = new Rectangle(0, 0,(int)Width*(progressValue-minimum)/(maximum-minimum), Height);
+					Rectangle rectBar = new Rectangle(0, 0,Width*(progressValue-minimum)/(maximum-minimum), Height);
 					// LinearGradientBrush throws on a zero-width rectangle, so an empty bar is not
 					// drawn.
-					if((( rectBar.Width >0)))
+					if( rectBar.Width > 0 )
 					{
 						LinearGradientBrush brushBar = new LinearGradientBrush( rectBar, Color.FromArgb(58,96,151),  Color.FromArgb(181,237,254), LinearGradientMode.Horizontal);
                 

@@ -61,7 +61,7 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 			Graphics g = e.Graphics;
 			// Fractional swatch width: 296 pixels and 4 colours give 74. Each swatch is drawn one
 			// pixel wider so truncation leaves no gaps.
-			double w = (double)(this.ClientRectangle.Width) / (double)(colors.Length);
+			double w = (double)this.ClientRectangle.Width / colors.Length;
 			double x = 0;
 			int width = (int)(w+1);
 			foreach( Color c in colors )

@@ -220,10 +220,10 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 				{
 					// Each assignment fires TextChanged, which rebuilds ipAddress from the boxes.
 					// It ends consistent only because the fourth box is set last.
-					textBoxFirstNumber.Text = stringIPAddress[0].ToString();
-					textBoxSecondNumber.Text = stringIPAddress[1].ToString();
-					textBoxThirdNumber.Text = stringIPAddress[2].ToString();
-					textBoxFourthNumber.Text = stringIPAddress[3].ToString();
+					textBoxFirstNumber.Text = stringIPAddress[0];
+					textBoxSecondNumber.Text = stringIPAddress[1];
+					textBoxThirdNumber.Text = stringIPAddress[2];
+					textBoxFourthNumber.Text = stringIPAddress[3];
 				}
 			}
 		}

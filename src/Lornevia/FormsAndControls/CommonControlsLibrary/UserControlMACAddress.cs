@@ -275,12 +275,12 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 					// Each assignment that changes a box fires TextChanged, which rebuilds
 					// macAddress with ':'. So "00-1A-…" becomes "00:1A:…", unless every box
 					// already held the same text. MaxLength does not limit text set here.
-					textBoxMAC0.Text = macAddressParts[0].ToString();
-					textBoxMAC1.Text = macAddressParts[1].ToString();
-					textBoxMAC2.Text = macAddressParts[2].ToString();
-					textBoxMAC3.Text = macAddressParts[3].ToString();
-					textBoxMAC4.Text = macAddressParts[4].ToString();
-					textBoxMAC5.Text = macAddressParts[5].ToString();
+					textBoxMAC0.Text = macAddressParts[0];
+					textBoxMAC1.Text = macAddressParts[1];
+					textBoxMAC2.Text = macAddressParts[2];
+					textBoxMAC3.Text = macAddressParts[3];
+					textBoxMAC4.Text = macAddressParts[4];
+					textBoxMAC5.Text = macAddressParts[5];
 				}
 			}
 		}
