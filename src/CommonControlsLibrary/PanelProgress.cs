@@ -128,10 +128,10 @@ namespace CommonControlsLibrary
 					}
 					break;
 				case ProgressBarStyle.Marquee:
-					float adding = -(tickBarWidth/2.0f);
+					float offset = -(tickBarWidth/2.0f);
 					// Erases the strip the blocks covered before they move, using the current
 					// BackColor brush.
-					e.Graphics.FillRectangle( backgroundBrush,x[0]+adding, 1, x[x.Length-1]+tickBarWidth,Height-2 );
+					e.Graphics.FillRectangle( backgroundBrush,x[0]+offset, 1, x[x.Length-1]+tickBarWidth,Height-2 );
 					for( int i=0; i<x.Length; i++ )
 					{
 						x[i]+=tickBarWidth/2.0f;
@@ -139,7 +139,7 @@ namespace CommonControlsLibrary
 						// once past Width plus one tick: Height 20 gives tick 10, step 5, wrap at
 						// Width+10.
 						x[i] = x[i] % (Width+tickBarWidth);
-						e.Graphics.FillRectangle( Brushes.GreenYellow, x[i]+adding,1,tickBarWidth-2,Height-3);
+						e.Graphics.FillRectangle( Brushes.GreenYellow, x[i]+offset,1,tickBarWidth-2,Height-3);
 					}
 					break;
 			}
