@@ -122,7 +122,7 @@ namespace CommonControlsLibrary
 					{
 						LinearGradientBrush brushBar = new LinearGradientBrush( rectBar, Color.FromArgb(58,96,151),  Color.FromArgb(181,237,254), LinearGradientMode.Horizontal);
                 
-						// FilleRect close the progress bar.
+						// Fills the progress bar with the gradient.
 						e.Graphics.FillRectangle(brushBar, rectBar); 
 						brushBar.Dispose();
 					}
