@@ -199,8 +199,7 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 				{
 					if( value == null )
 						return;
-					IPAddress a = IPAddress.Parse(value);
-					ipAddress = a.ToString();
+					ipAddress = IPAddress.Parse(value).ToString();
 					FillAddress();
 				}
 				catch(FormatException e)
