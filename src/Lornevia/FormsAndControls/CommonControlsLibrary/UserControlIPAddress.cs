@@ -212,17 +212,17 @@ namespace Lornevia.FormsAndControls.CommonControlsLibrary
 		{
 			if(Handle!=IntPtr.Zero && ipAddress != null )
 			{
-				string[] stringIPAddress = ipAddress.Split('.');
+				string[] ipAddressParts = ipAddress.Split('.');
 				// A string that does not split into four dot parts, such as an IPv6 form, leaves
 				// the boxes as they are while ipAddress keeps the string.
-				if(stringIPAddress.Length==4)
+				if(ipAddressParts.Length==4)
 				{
 					// Each assignment fires TextChanged, which rebuilds ipAddress from the boxes.
 					// It ends consistent only because the fourth box is set last.
-					textBoxFirstNumber.Text = stringIPAddress[0];
-					textBoxSecondNumber.Text = stringIPAddress[1];
-					textBoxThirdNumber.Text = stringIPAddress[2];
-					textBoxFourthNumber.Text = stringIPAddress[3];
+					textBoxFirstNumber.Text = ipAddressParts[0];
+					textBoxSecondNumber.Text = ipAddressParts[1];
+					textBoxThirdNumber.Text = ipAddressParts[2];
+					textBoxFourthNumber.Text = ipAddressParts[3];
 				}
 			}
 		}
